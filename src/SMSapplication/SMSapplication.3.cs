@@ -860,9 +860,9 @@ namespace SMSapplication
 						getSMSStatus();
 					return;
 				}
-				if (obj is ShortMessage)
+				if (obj is GsmComm.GsmCommunication.ShortMessage)
 				{
-					ShortMessage msg = (ShortMessage)obj;
+					GsmComm.GsmCommunication.ShortMessage msg = (GsmComm.GsmCommunication.ShortMessage)obj;
 					SmsPdu pdu = comm.DecodeReceivedMessage(msg);
 					Output("Nova mensagem recebida:");
 					ShowMessage(pdu);

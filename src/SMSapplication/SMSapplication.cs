@@ -18,6 +18,37 @@ namespace SMSapplication
 {
 	public partial class SMSapplication : System.Windows.Forms.Form
 	{
+        //VARIÁVEIS DA APLICAÇÃO
+        private GsmCommMain comm;
+        private IProtocol protocolLevel;
+        private FbConnection conn;
+        // Raw port for the AT commands of clsSMS, opened beside comm by LoadProgram.
+        private System.IO.Ports.SerialPort port = new System.IO.Ports.SerialPort();
+        private clsSMS objclsSMS = new clsSMS();
+        private ShortMessageCollection objShortMessageCollection;
+        private string portName = "";
+        private int baudRate;
+        private int timeout;
+        private string ID = "";
+        private string TELEMOVEL = "";
+        private string SMS = "";
+        private string IDlistSMS = "";
+        private int lastItm = 0;
+        private string IDListContactos = "";
+        private string TelListContactos = "";
+        private string LastError = "";
+        private string imei = "";
+        private DataRow tagsDataRow;
+        private bool configOK = false;
+        private bool registerMessageReceived = false;
+        private string[,] matrizSMS;
+        private int index;
+        private aejw.cIni oIni;
+        private string Servidor = "", Username = "", Password = "", PathServidor = "";
+        private string PortaCOM = "", BaudRate = "", DataBits = "", StopBits = "", ParityBits = "";
+        private string ReadTimeout = "", WirteTimeout = "", INIBD = "", INIBDSeccao = "", PIN = "";
+        private string CharacterSets = "", EnvioAutomaticoSystemTray = "0", EnvioPersistente = "0", ESmartUnicode = "1";
+
         //PROCEDIMENTOS GERAIS DA APLICAÇÂO
 
             //PROCEDIMENTO PARA LISTAR MENSAGENS SMS
@@ -381,6 +412,13 @@ namespace SMSapplication
                     { 
                                           
                     }
+                    try
+                    {
+                        port.Close();
+                    }
+                    catch
+                    {
+                    }
                 } 
                 catch 
                 { 
@@ -577,6 +615,174 @@ namespace SMSapplication
                 }
             }
             
+            //PROCEDIMENTO DE ARRANQUE: CONFIGURAÇÃO, MODEM, LICENÇA E BD
+            /// <summary>
+            /// Reads the settings, connects the modem, reads its IMEI, checks the licence and opens
+            /// the database, then shows the connected state that disconnect() undoes. Returns false
+            /// with LastError set at the first step that fails.
+            /// </summary>
+            private bool LoadProgram()
+            {
+                try
+                {
+                    LerConfig();
+                    LoadINIConn(INIBD);
+                    if (!connect()) return false;
+                    if (!IMEI()) return false;
+
+                    port = new System.IO.Ports.SerialPort(portName, baudRate,
+                        (System.IO.Ports.Parity)Enum.Parse(typeof(System.IO.Ports.Parity), cboParityBits.Text),
+                        Convert.ToInt32(cboDataBits.Text),
+                        cboStopBits.Text == "2" ? System.IO.Ports.StopBits.Two : cboStopBits.Text == "1.5" ? System.IO.Ports.StopBits.OnePointFive : System.IO.Ports.StopBits.One);
+                    port.ReadTimeout = Convert.ToInt32(txtReadTimeOut.Text);
+                    port.WriteTimeout = Convert.ToInt32(txtWriteTimeOut.Text);
+                    port.Open();
+
+                    // lic() sets LastError for an expired or damaged licence.
+                    lic();
+                    if (LastError != "") return false;
+                    if (!LigarBD()) return false;
+                }
+                catch (Exception ex)
+                {
+                    statusBar1.Text = "Erro ao iniciar a aplicação";
+                    LastError = ex.ToString();
+                    return false;
+                }
+
+                tmRede.Enabled = true;
+                btnDisconnect.Enabled = true;
+                gboPortSettings.Enabled = false;
+                btnErro.Visible = false;
+                lblConnectionStatus.Text = "Conectado";
+                // Selecting the send tab loads its list; without tbPortSettings it is index 0, and
+                // btnDisconnect_Click puts tbPortSettings back alone.
+                tabSMSapplication.SelectedTab = tbSendSMS;
+                tabSMSapplication.TabPages.Remove(tbPortSettings);
+                return true;
+            }
+
+            //PROCEDIMENTO PARA REGISTAR O ENVIO NA TABELA SMS
+            /// <summary>
+            /// "new" inserts the SMS just sent to TELEMOVEL with its state and contact; any other
+            /// id updates that row's state and time. The background worker calls it from its own
+            /// thread, so it uses its own connection and touches no control.
+            /// </summary>
+            private void GuardarEnvio(String pID, String pEstado, String pContactoID, String pSMS = "")
+            {
+                try
+                {
+                    FbCommand comando;
+                    if (pID == "new")
+                    {
+                        comando = new FbCommand("INSERT INTO SMS (CONTACTOID, TELEMOVEL, SMS, ESTADO) VALUES (@CONTACTOID, @TELEMOVEL, @SMS, @ESTADO)");
+                        comando.Parameters.Add("@CONTACTOID", pContactoID == "" ? null : pContactoID);
+                        comando.Parameters.Add("@TELEMOVEL", TELEMOVEL);
+                        comando.Parameters.Add("@SMS", pSMS);
+                    }
+                    else
+                    {
+                        comando = new FbCommand("UPDATE SMS SET ESTADO=@ESTADO, TSTAMP=CURRENT_TIMESTAMP Where ID=@ID");
+                        comando.Parameters.Add("@ID", pID);
+                    }
+                    comando.Parameters.Add("@ESTADO", pEstado);
+                    using (comando.Connection = new FbConnection(conn.ConnectionString))
+                    {
+                        comando.Connection.Open();
+                        comando.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    ShowException(ex);
+                    Output("Erro ao gravar o estado " + pEstado + " - SMS ID " + pID);
+                    Output("");
+                }
+            }
+
+            //PROCEDIMENTOS PARA CARREGAR AS COMBOS
+            /// <summary>
+            /// Binds the combo to the query result and selects pSelect by value; an empty or
+            /// unknown value leaves no selection.
+            /// </summary>
+            private void UpdateCombo(ComboBox pCmb, String pComando, String pDisplay, String pValue, String pSelect)
+            {
+                try
+                {
+                    DataTable dt = new DataTable();
+                    FbDataAdapter adapter = new FbDataAdapter(pComando, conn);
+                    adapter.Fill(dt);
+                    pCmb.DataSource = dt;
+                    pCmb.DisplayMember = pDisplay;
+                    pCmb.ValueMember = pValue;
+                    pCmb.SelectedIndex = -1;
+                    if (pSelect != "") pCmb.SelectedValue = pSelect;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString(), "Erro ao carregar os grupos");
+                }
+            }
+
+            /// <summary>
+            /// Like UpdateCombo, with "**** TODOS OS GRUPOS ****" first, which list() and
+            /// listSMS() read as no group filter; the previous choice pSelected is kept when it is
+            /// still in the list.
+            /// </summary>
+            private void UpdateComboGrupos(ComboBox pCmb, String pComando, String pDisplay, String pValue, String pSelected)
+            {
+                try
+                {
+                    DataTable dt = new DataTable();
+                    FbDataAdapter adapter = new FbDataAdapter(pComando, conn);
+                    adapter.Fill(dt);
+                    DataRow todos = dt.NewRow();
+                    todos[pDisplay] = "**** TODOS OS GRUPOS ****";
+                    dt.Rows.InsertAt(todos, 0);
+                    pCmb.DataSource = dt;
+                    pCmb.DisplayMember = pDisplay;
+                    pCmb.ValueMember = pValue;
+                    pCmb.SelectedIndex = pCmb.FindStringExact(pSelected);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString(), "Erro ao carregar os grupos");
+                }
+            }
+
+            //PROCEDIMENTO DE PESQUISA NAS LISTAS
+            /// <summary>
+            /// Finds the next row holding the text in the history list (1) or the contacts list
+            /// (2), going on after the last row found and round to the top, then marks and selects
+            /// it. lastItm is that row, 1-based, and 0 when nothing is found.
+            /// </summary>
+            private void pesquisas(String texto, int lista)
+            {
+                ListView lvw = (lista == 1) ? lvwListSMS : lvwListContactos;
+                if (lastItm > lvw.Items.Count) lastItm = 0;
+                if (lastItm > 0) lvw.Items[lastItm - 1].BackColor = Color.Empty;
+
+                for (int n = 0; n < lvw.Items.Count; n++)
+                {
+                    int i = (lastItm + n) % lvw.Items.Count;
+                    foreach (ListViewItem.ListViewSubItem sub in lvw.Items[i].SubItems)
+                    {
+                        if (sub.Text.IndexOf(texto, StringComparison.CurrentCultureIgnoreCase) > -1)
+                        {
+                            lastItm = i + 1;
+                            lvw.Items[i].BackColor = Color.Yellow;
+                            lvw.SelectedItems.Clear();
+                            lvw.Items[i].Selected = true;
+                            lvw.Items[i].EnsureVisible();
+                            if (lista == 1) IDlistSMS = lvw.Items[i].SubItems[0].Text;
+                            return;
+                        }
+                    }
+                }
+                lastItm = 0;
+                statusBar1.Text = "Pesquisa: \"" + texto + "\" não encontrado";
+            }
+
             //PROCEDIMENTO PARA LER O PIN DO CARTÂO SIM
             private bool UsePin()
             {
