@@ -19,7 +19,7 @@ if ! pgrep -x firebird >/dev/null; then
 fi
 . /etc/firebird/3.0/SYSDBA.password
 if [ ! -f "$db" ]; then
-	{ echo "CREATE DATABASE 'localhost:$db' USER '$ISC_USER' PASSWORD '$ISC_PASSWORD';"
+	{ echo "CREATE DATABASE 'localhost:$db' USER '$ISC_USER' PASSWORD '$ISC_PASSWORD' DEFAULT CHARACTER SET UTF8;"
 	  echo "CREATE OR ALTER USER $user PASSWORD '$pass';"
 	  cat "$here/src/SMSapplication/schema.sql"
 	  for t in SMS SMSCONTACTOS SMSGRUPOS SMSCONFIG; do echo "GRANT ALL ON $t TO USER $user;"; done
