@@ -109,8 +109,10 @@ namespace SMSapplication.Tests
 						handled.Add(f);
 						FieldInfo text = f.GetType().GetField("msgbox_text", Any);
 						seen.Add(text != null ? (string)text.GetValue(f) : f.Text);
-						if (queue.Count > 0) queue.Dequeue()(f);
-						else f.DialogResult = DialogResult.Cancel;
+						Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : Reply(DialogResult.Cancel);
+						// Answered from the message loop, not inside this tick, so that a dialog the
+						// answer opens can be answered in turn.
+						f.BeginInvoke((MethodInvoker)delegate { answer(f); });
 					}
 				};
 				timer.Start();

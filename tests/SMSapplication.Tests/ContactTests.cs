@@ -1,0 +1,167 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SMSapplication.Tests
+{
+	/// <summary>The contacts tab, the contact form, CSV import and the company data form.</summary>
+	[Collection("App")]
+	public class ContactTests
+	{
+		readonly App app;
+		readonly string name = "Contacto" + DateTime.Now.Ticks;
+
+		public ContactTests(App app)
+		{
+			this.app = app;
+			app.Tab("tbSendSMS");
+			app.Tab("tbContactos");
+		}
+
+		string[] Names()
+		{
+			return app.Run(() => app.List("lvwListContactos").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
+		}
+
+		static Action<Form> Fill(Action<Form> fill)
+		{
+			return f => { fill(f); App.Click(f, "btnGuardar"); };
+		}
+
+		[Fact]
+		public void NewContactIsSavedAndListedThenEditedByDoubleClick()
+		{
+			app.Click("btnNovoContacto", Fill(f =>
+			{
+				App.Control<TextBox>(f, "txtNome").Text = name;
+				App.Control<TextBox>(f, "txtTelf1").Text = "917000001";
+				App.Control<CheckBox>(f, "chbTel1").Checked = true;
+			}));
+			DataRow row = App.Sql("SELECT c.CONTACTOID, c.ACTIVO, g.DESCRICAO FROM SMSCONTACTOS c JOIN SMSGRUPOS g ON g.GRUPOID = c.GRUPOID WHERE NOME=@p0", name).Rows[0];
+			Assert.Equal("1 Geral", row["ACTIVO"] + " " + row["DESCRICAO"]);
+			Assert.Contains(name, Names());
+
+			app.Run(() =>
+			{
+				ListView list = app.List("lvwListContactos");
+				list.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == name).Selected = true;
+			});
+			Assert.Equal(row["CONTACTOID"].ToString(), app.Get<string>("IDListContactos"));
+			app.Modal(() => app.Call("lvwListContactos_DoubleClick", app.List("lvwListContactos"), EventArgs.Empty),
+				Fill(f => App.Control<TextBox>(f, "txtLocalidade").Text = "Braga"));
+			Assert.Equal("Braga", App.Sql("SELECT LOCALIDADE FROM SMSCONTACTOS WHERE NOME=@p0", name).Rows[0][0]);
+		}
+
+		[Fact]
+		public void ContactFormRefusesAContactWithoutName()
+		{
+			Assert.Equal(new[] { "Contacto", "Falta preencher nome do contacto!" },
+				app.Click("btnNovoContacto", f => { App.Click(f, "btnGuardar"); f.Close(); }, App.Reply(DialogResult.OK)));
+		}
+
+		string AddContact(string nome, string tel, int activo)
+		{
+			App.Exec("INSERT INTO SMSCONTACTOS (NOME, TEL1, TEL2, TEL3, TELPRINCIPAL, ACTIVO, GRUPOID) VALUES (@p0, '', '', @p1, 3, @p2, (SELECT MIN(GRUPOID) FROM SMSGRUPOS))", nome, tel, activo);
+			return App.Sql("SELECT MAX(CONTACTOID) FROM SMSCONTACTOS").Rows[0][0].ToString();
+		}
+
+		[Fact]
+		public void InactiveContactsShowOnlyWhenAskedAndSearchFindsThem()
+		{
+			AddContact(name + " activo", "917000002", 1);
+			AddContact(name + " inactivo", "917000003", 0);
+			app.Click("btnCarregarContactos");
+			app.Run(() => app.Get<CheckBox>("chkRegActivo").Checked = false);
+			Assert.Contains(name + " activo", Names());
+			Assert.DoesNotContain(name + " inactivo", Names());
+			app.Run(() => app.Get<CheckBox>("chkRegActivo").Checked = true);
+			Assert.Contains(name + " inactivo", Names());
+
+			app.Run(() => app.Get<TextBox>("txtPescContactos").Text = name + " inactivo");
+			app.Click("btnPesquisaContactos");
+			Assert.Equal(name + " inactivo", app.List("lvwListContactos").Items[app.Get<int>("lastItm") - 1].SubItems[1].Text);
+			app.Run(() => app.Get<CheckBox>("chkRegActivo").Checked = false);
+		}
+
+		[Fact]
+		public void AssignGroupAndDeactivateChangeTheCheckedContacts()
+		{
+			string id = AddContact(name, "917000004", 1);
+			app.Click("btnCarregarContactos");
+			app.Check("lvwListContactos", i => i.SubItems[0].Text == id);
+			app.Run(() => app.Get<ComboBox>("cboGrupo").Text = "Grupo " + name);
+			app.Click("btnContactosGrupo", App.Reply(DialogResult.Yes));
+			Assert.Equal("Grupo " + name, App.Sql("SELECT g.DESCRICAO FROM SMSCONTACTOS c JOIN SMSGRUPOS g ON g.GRUPOID = c.GRUPOID WHERE CONTACTOID=@p0", id).Rows[0][0]);
+
+			app.Check("lvwListContactos", i => i.SubItems[0].Text == id);
+			app.Click("btnDesactivarContactos", App.Reply(DialogResult.Yes));
+			Assert.Equal((short)0, App.Sql("SELECT ACTIVO FROM SMSCONTACTOS WHERE CONTACTOID=@p0", id).Rows[0][0]);
+			Assert.DoesNotContain(name, Names());
+
+			app.Run(() => app.Get<ComboBox>("cboGrupo").Text = "");
+			Assert.Equal(new[] { "Tem que seleccionar um grupo!" }, app.Click("btnContactosGrupo", App.Reply(DialogResult.OK)));
+			app.Run(() => app.Get<ComboBox>("cboGrupo").Text = "Grupo " + name);
+			app.Check("lvwListContactos", i => false);
+			Assert.Equal(new[] { "Tem que seleccionar pelo menos um contacto !" }, app.Click("btnContactosGrupo", App.Reply(DialogResult.OK)));
+		}
+
+		[Fact]
+		public void SmsToContactSendsToItsMainPhoneWithItsName()
+		{
+			string id = AddContact(name, "917000005", 1);
+			app.Click("btnCarregarContactos");
+			Assert.Equal(new[] { "Tem que seleccionar um contacto" }, app.Click("btnSMSContacto", App.Reply(DialogResult.OK)));
+
+			app.Run(() => app.List("lvwListContactos").Items.Cast<ListViewItem>().First(i => i.SubItems[0].Text == id).Selected = true);
+			app.Click("btnSMSContacto");
+			Assert.Equal("tbSendSMS", app.Get<TabControl>("tabSMSapplication").SelectedTab.Name);
+			app.Run(() => app.Get<TextBox>("txtMessage").Text = "Caro [NOME]");
+			Assert.Empty(app.Click("btnSendSMS"));
+			Assert.Equal("917000005: Caro " + name, App.Sent().Last());
+			Assert.Equal("ENVIADO", App.Sql("SELECT ESTADO FROM SMS WHERE CONTACTOID=@p0", id).Rows[0][0]);
+		}
+
+		[Fact]
+		public void CsvImportAddsContactsWithTheirGroups()
+		{
+			string csv = Path.Combine(Path.GetTempPath(), name + ".csv");
+			File.WriteAllText(csv, "NomeCliente,Telefone,Equipa\n\"" + name + ", Ana\",918000001,Import " + name + "\n" + name + " Rui,918000002,Import " + name + "\n");
+			Action<Form> map = f =>
+			{
+				App.Control<TextBox>(f, "txtCSVFilePath").Text = csv;
+				App.Click(f, "btnImport");
+				App.Control<ComboBox>(f, "cboTel1").SelectedItem = "Telefone";
+				App.Control<CheckBox>(f, "chbTel1").Checked = true;
+				App.Control<ComboBox>(f, "cboGrupo").SelectedItem = "Equipa";
+				App.Click(f, "btnUpload");
+				App.Control<ComboBox>(f, "cboNome").SelectedItem = "NomeCliente";
+				App.Click(f, "btnImport");
+				App.Control<ComboBox>(f, "cboNome").SelectedItem = "NomeCliente";
+				App.Control<ComboBox>(f, "cboTel1").SelectedItem = "Telefone";
+				App.Control<ComboBox>(f, "cboGrupo").SelectedItem = "Equipa";
+				App.Click(f, "btnUpload");
+				f.Close();
+			};
+			Assert.Equal(new[] { "Falta associar a coluna do Nome.", "Concluido", "Concluido" },
+				app.Click("button3", map, App.Reply(DialogResult.OK), App.Reply(DialogResult.OK), App.Reply(DialogResult.OK)).Skip(1));
+
+			DataTable rows = App.Sql("SELECT c.NOME, c.TEL1, c.TELPRINCIPAL, c.ACTIVO, g.DESCRICAO FROM SMSCONTACTOS c JOIN SMSGRUPOS g ON g.GRUPOID = c.GRUPOID WHERE g.DESCRICAO=@p0 ORDER BY c.TEL1", "Import " + name);
+			Assert.Equal(new[] { name + ", Ana 918000001 1 1", name + " Rui 918000002 1 1" },
+				rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2] + " " + r[3]).ToArray());
+			Assert.Contains(name + " Rui", Names());
+		}
+
+		[Fact]
+		public void CompanyDataIsSavedAndNeedsAName()
+		{
+			app.Tab("tbConfig");
+			Assert.Equal(new[] { "Empresa", "Falta preencher nome da Empresa!" },
+				app.Click("btnConfigEmpresa", f => { App.Control<TextBox>(f, "txtEmpresa").Text = ""; App.Click(f, "btnGuardar"); f.Close(); }, App.Reply(DialogResult.OK)));
+			app.Click("btnConfigEmpresa", Fill(f => App.Control<TextBox>(f, "txtEmpresa").Text = name));
+			Assert.Equal(name, App.Sql("SELECT EMPRESA FROM SMSCONFIG").Rows[0][0]);
+		}
+	}
+}
