@@ -543,9 +543,8 @@ namespace SMSapplication
 			//obter o objecto do protocolo
 			try
 			{
-				// protocolLevel is fetched only when it is still null, so a later connect() keeps
-				// the object taken from the first connection. button1_Click_1 depends on connect()
-				// having set it.
+				// protocolLevel is fetched only when it is still null; disconnect() clears it with
+				// the connection it belongs to. button1_Click_1 depends on connect() having set it.
 				if (protocolLevel == null)
 				{
 					protocolLevel = comm.GetProtocol();
