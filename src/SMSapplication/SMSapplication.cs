@@ -402,9 +402,9 @@ namespace SMSapplication
 
                     }
 
+                    protocolLevel = null;
                     // Each close step has its own catch so a failure in the unsubscribe does not
                     // skip closing the port; the outer catch keeps disconnect from throwing.
-                    protocolLevel = null;
                     try
                     {
                         comm.Close();
