@@ -133,11 +133,6 @@ namespace SMSapplication.Tests
 			return (T)Main.GetType().GetField(name, Any).GetValue(Main);
 		}
 
-		public void Set(string name, object value)
-		{
-			Run(() => Main.GetType().GetField(name, Any).SetValue(Main, value));
-		}
-
 		public object Call(string method, params object[] args)
 		{
 			return Run(() => Main.GetType().GetMethod(method, Any).Invoke(Main, args));
