@@ -452,6 +452,7 @@ namespace SMSapplication
 			this.cboCP.Name = "cboCP";
 			this.cboCP.Size = new System.Drawing.Size(137, 21);
 			this.cboCP.TabIndex = 10025;
+			this.cboCP.SelectedIndexChanged += new System.EventHandler(this.cboCP_SelectedIndexChanged);
 			// 
 			// cboNContribuinte
 			// 
