@@ -117,7 +117,7 @@ namespace SMSapplication
                 try
                 {
                     // If the value cannot be set, the catch leaves the combo with no selection.
-                    pCmb.SelectedValue = pSelect.ToString();
+                    pCmb.SelectedValue = Convert.ChangeType(pSelect, ds.Columns[pValue].DataType);
                 }
                 catch
                 {

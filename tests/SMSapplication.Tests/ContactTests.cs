@@ -50,9 +50,13 @@ namespace SMSapplication.Tests
 				list.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == name).Selected = true;
 			});
 			Assert.Equal(row["CONTACTOID"].ToString(), app.Get<string>("IDListContactos"));
+			// The edit leaves the group untouched: the contact keeps it.
+			App.Exec("INSERT INTO SMSGRUPOS (DESCRICAO) VALUES (@p0)", "Grupo " + name);
+			App.Exec("UPDATE SMSCONTACTOS SET GRUPOID = (SELECT GRUPOID FROM SMSGRUPOS WHERE DESCRICAO=@p0) WHERE NOME=@p1", "Grupo " + name, name);
 			app.Modal(() => app.Call("lvwListContactos_DoubleClick", app.List("lvwListContactos"), EventArgs.Empty),
 				Fill(f => App.Control<TextBox>(f, "txtLocalidade").Text = "Braga"));
-			Assert.Equal("Braga", App.Sql("SELECT LOCALIDADE FROM SMSCONTACTOS WHERE NOME=@p0", name).Rows[0][0]);
+			row = App.Sql("SELECT c.LOCALIDADE, g.DESCRICAO FROM SMSCONTACTOS c JOIN SMSGRUPOS g ON g.GRUPOID = c.GRUPOID WHERE NOME=@p0", name).Rows[0];
+			Assert.Equal("Braga Grupo " + name, row["LOCALIDADE"] + " " + row["DESCRICAO"]);
 		}
 
 		[Fact]
@@ -128,7 +132,7 @@ namespace SMSapplication.Tests
 		public void CsvImportAddsContactsWithTheirGroups()
 		{
 			string csv = Path.Combine(Path.GetTempPath(), name + ".csv");
-			File.WriteAllText(csv, "NomeCliente,Telefone,Equipa\n\"" + name + ", Ana\",918000001,Import " + name + "\n" + name + " Rui,918000002,Import " + name + "\n");
+			File.WriteAllText(csv, "NomeCliente,Telefone,Equipa,CodPostal\n\"" + name + ", Ana\",918000001,Import " + name + ",1000-001\n" + name + " Rui,918000002,Import " + name + ",8000-002\n");
 			Action<Form> map = f =>
 			{
 				App.Control<TextBox>(f, "txtCSVFilePath").Text = csv;
@@ -142,15 +146,16 @@ namespace SMSapplication.Tests
 				App.Control<ComboBox>(f, "cboNome").SelectedItem = "NomeCliente";
 				App.Control<ComboBox>(f, "cboTel1").SelectedItem = "Telefone";
 				App.Control<ComboBox>(f, "cboGrupo").SelectedItem = "Equipa";
+				App.Control<ComboBox>(f, "cboCP").SelectedItem = "CodPostal";
 				App.Click(f, "btnUpload");
 				f.Close();
 			};
 			Assert.Equal(new[] { "Falta associar a coluna do Nome.", "Concluido", "Concluido" },
 				app.Click("button3", map, App.Reply(DialogResult.OK), App.Reply(DialogResult.OK), App.Reply(DialogResult.OK)).Skip(1));
 
-			DataTable rows = App.Sql("SELECT c.NOME, c.TEL1, c.TELPRINCIPAL, c.ACTIVO, g.DESCRICAO FROM SMSCONTACTOS c JOIN SMSGRUPOS g ON g.GRUPOID = c.GRUPOID WHERE g.DESCRICAO=@p0 ORDER BY c.TEL1", "Import " + name);
-			Assert.Equal(new[] { name + ", Ana 918000001 1 1", name + " Rui 918000002 1 1" },
-				rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2] + " " + r[3]).ToArray());
+			DataTable rows = App.Sql("SELECT c.NOME, c.TEL1, c.TELPRINCIPAL, c.ACTIVO, c.CPOSTAL, g.DESCRICAO FROM SMSCONTACTOS c JOIN SMSGRUPOS g ON g.GRUPOID = c.GRUPOID WHERE g.DESCRICAO=@p0 ORDER BY c.TEL1", "Import " + name);
+			Assert.Equal(new[] { name + ", Ana 918000001 1 1 1000-001", name + " Rui 918000002 1 1 8000-002" },
+				rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2] + " " + r[3] + " " + r[4]).ToArray());
 			Assert.Contains(name + " Rui", Names());
 		}
 
