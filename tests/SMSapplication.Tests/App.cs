@@ -95,6 +95,7 @@ namespace SMSapplication.Tests
 		public List<string> Modal(Action action, params Action<Form>[] answers)
 		{
 			List<string> seen = new List<string>();
+			Exception failure = null;
 			Run(() =>
 			{
 				Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
@@ -112,13 +113,19 @@ namespace SMSapplication.Tests
 						Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : Reply(DialogResult.Cancel);
 						// Answered from the message loop, not inside this tick, so that a dialog the
 						// answer opens can be answered in turn.
-						f.BeginInvoke((MethodInvoker)delegate { answer(f); });
+						// A failing answer closes its dialog, so that the test fails instead of waiting.
+						f.BeginInvoke((MethodInvoker)delegate
+						{
+							try { answer(f); }
+							catch (Exception ex) { failure = failure ?? ex; f.Close(); }
+						});
 					}
 				};
 				timer.Start();
 				try { action(); }
 				finally { timer.Stop(); timer.Dispose(); }
 			});
+			if (failure != null) throw failure;
 			return seen;
 		}
 
