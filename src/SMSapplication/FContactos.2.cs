@@ -85,9 +85,9 @@ namespace SMSapplication
             string t = "SELECT * FROM smsgrupos";
             UpdateCombo(cboGrupo, t, "DESCRICAO", "GRUPOID", "");
 
-            // FindString matches by prefix and returns -1 when nothing matches, which leaves no
-            // selection.
-            cboGrupo.SelectedIndex = cboGrupo.FindString(s);
+            // FindStringExact matches the whole name, so a group whose name starts with the new
+            // one is not taken instead; -1 when nothing matches leaves no selection.
+            cboGrupo.SelectedIndex = cboGrupo.FindStringExact(s);
         }
 
         /// <summary>

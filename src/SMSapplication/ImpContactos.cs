@@ -989,15 +989,15 @@ namespace SMSapplication
 		{
 			try
 			{
-				// The folder path is taken from the chosen file, so the next file dialog opens in
-				// the same folder.
-				this.txtCSVFolderPath.Text = Path.GetDirectoryName(this.txtCSVFilePath.Text);
-
 				if(this.txtCSVFilePath.Text == "")
 				{
 					MessageBox.Show("Falta selecionar o ficheiro.", "Aviso");
 					return;
 				}
+
+				// The folder path is taken from the chosen file, so the next file dialog opens in
+				// the same folder.
+				this.txtCSVFolderPath.Text = Path.GetDirectoryName(this.txtCSVFilePath.Text);
 
 				if(this.txtCSVFilePath.Text == "")
 				{
@@ -1036,10 +1036,12 @@ namespace SMSapplication
 		{
 			try
 			{
-				FbCommand cmd = new FbCommand(pComando, conn);
-				for (int i = 0; i < pValores.Length; i++)
-					cmd.Parameters.AddWithValue("@p" + i, pValores[i]);
-				cmd.ExecuteNonQuery();
+				using (FbCommand cmd = new FbCommand(pComando, conn))
+				{
+					for (int i = 0; i < pValores.Length; i++)
+						cmd.Parameters.AddWithValue("@p" + i, pValores[i]);
+					cmd.ExecuteNonQuery();
+				}
 			}
 			catch(Exception ex)
 			{
@@ -1049,9 +1051,10 @@ namespace SMSapplication
 
 		/// <summary>
 		/// Returns the GRUPOID for a group description, inserting the group first when it is
-		/// absent. An empty name maps to "Sem Grupo".
+		/// absent and inserir is true. An empty name maps to "Sem Grupo"; "" when the group is
+		/// still not found.
 		/// </summary>
-		public string getGrupoId(string grupo)
+		public string getGrupoId(string grupo, bool inserir = true)
 		{
 			if (grupo == "")
 				grupo = "Sem Grupo";
@@ -1077,12 +1080,13 @@ namespace SMSapplication
 			{}
 
 
-			if (grpId == "")
+			if (grpId == "" && inserir)
 			{
 				comando = "INSERT INTO SMSGRUPOS (DESCRICAO) VALUES (@p0)";
 				gravar(comando, grupoAux);
-				// Looks up again to read the GRUPOID the database assigned to the new row.
-				grpId = getGrupoId(grupoAux);
+				// Looks up again, without inserting, to read the GRUPOID the database assigned to
+				// the new row; a failed insert or lookup ends here with "".
+				grpId = getGrupoId(grupoAux, false);
 				if (grpId != "")
 					return grpId;
 			}
@@ -1247,6 +1251,10 @@ namespace SMSapplication
 						Convert.ToInt32(grupoId),
 						Mail);
 				}
+				// Only a finished import is reported and closes the upload; a warning above
+				// returns with the button still enabled, so the mapping can be mended.
+				MessageBox.Show("Concluido", "Aviso");
+				btnUpload.Enabled = false;
 			}
 			catch(Exception ex)
 			{
@@ -1254,10 +1262,7 @@ namespace SMSapplication
 			}
 			finally
 			{
-				// finally also runs after the early returns above, so this message and the
-				// disabled button follow every exit, validation warnings included.
-				MessageBox.Show("Concluido", "Aviso");
-				btnUpload.Enabled = false;
+				
 			}
 		}
 

@@ -302,12 +302,13 @@ namespace SMSapplication
 			}
 		}
 		//funcao que devolve o id de um grupo
-		public string getGrupoId(string grupo)
+		public string getGrupoId(string grupo, bool inserir = true)
 		{
 			// Looks a group up by its description and returns its GRUPOID as text. An empty name
 			// is mapped to "Sem Grupo" first, so contacts without a group all share that one row.
-			// If no row matches, the group is inserted and the method calls itself once more to
-			// read back the new id.
+			// If no row matches and inserir is true, the group is inserted and the method calls
+			// itself once more, without inserting, to read back the new id; "" if it is still
+			// not found.
 			if (grupo=="")
 			{
 				grupo="Sem Grupo";
@@ -333,14 +334,14 @@ namespace SMSapplication
 			catch
 			{
 			}
-			if (idGrupo=="")
+			if (idGrupo=="" && inserir)
 			{ //caso não exista o grupo primeiro inseri-se na base de dados
 				//e depois recursivamente retorna o id do grupo
 			strSQL="INSERT INTO SMSGRUPOS (DESCRICAO) VALUES (@descricao)";
 			// gravar reports its own errors in a message box and does not throw. The recursive
 			// lookup below is what tells whether the row now exists.
 			gravar(strSQL, new FbParameter("@descricao", descricao));
-				idGrupo=getGrupoId(descricao);
+				idGrupo=getGrupoId(descricao, false);
 				if (idGrupo!="")
 				{	//agora procura o grupo criado anteriormente!
 					return idGrupo;
@@ -380,6 +381,8 @@ namespace SMSapplication
 					DialogResult answer = MessageBox.Show(this,strTexto,strTitulo,btns,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1);
 					if (answer == DialogResult.Yes)
 					{	string idGrupo=getGrupoId(cboGrupo.Text);
+						// gravar has shown why the group could not be had: no contact is changed.
+						if (idGrupo=="") return;
 						for(j=0;j<i;j++)
 						{	string strSQL="update smscontactos c set c.grupoid=@grupoid where c.contactoid=@contactoid";
 							FbCommand cmd = new FbCommand(strSQL);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -60,6 +61,23 @@ namespace SMSapplication.Tests
 		}
 
 		[Fact]
+		public void GroupTypedInTheContactFormIsAddedAndSavedEvenWhenAnotherStartsWithIt()
+		{
+			App.Exec("INSERT INTO SMSGRUPOS (DESCRICAO) VALUES (@p0)", "Grupo " + name + " VIP");
+			app.Click("btnNovoContacto", Fill(f =>
+			{
+				App.Control<TextBox>(f, "txtNome").Text = name;
+				App.Control<TextBox>(f, "txtTelf1").Text = "917000006";
+				// Typing a name that is not in the list leaves no item selected (a bound combo
+				// takes -1 on the second try).
+				ComboBox grupo = App.Control<ComboBox>(f, "cboGrupo");
+				grupo.SelectedIndex = grupo.SelectedIndex = -1;
+				grupo.Text = "Grupo " + name;
+			}));
+			Assert.Equal("Grupo " + name, App.Sql("SELECT g.DESCRICAO FROM SMSCONTACTOS c JOIN SMSGRUPOS g ON g.GRUPOID = c.GRUPOID WHERE NOME=@p0", name).Rows[0][0]);
+		}
+
+		[Fact]
 		public void ContactFormRefusesAContactWithoutName()
 		{
 			Assert.Equal(new[] { "Contacto", "Falta preencher nome do contacto!" },
@@ -100,6 +118,15 @@ namespace SMSapplication.Tests
 			app.Click("btnContactosGrupo", App.Reply(DialogResult.Yes));
 			Assert.Equal("Grupo " + name, App.Sql("SELECT g.DESCRICAO FROM SMSCONTACTOS c JOIN SMSGRUPOS g ON g.GRUPOID = c.GRUPOID WHERE CONTACTOID=@p0", id).Rows[0][0]);
 
+			// A group name longer than the column: the insert fails once and no group is found.
+			app.Check("lvwListContactos", i => i.SubItems[0].Text == id);
+			app.Run(() => app.Get<ComboBox>("cboGrupo").Text = new string('G', 101));
+			List<string> seen = app.Click("btnContactosGrupo", App.Reply(DialogResult.Yes), App.Reply(DialogResult.OK));
+			Assert.Equal(2, seen.Count);
+			Assert.Contains("truncation", seen[1]);
+			Assert.Equal("Grupo " + name, App.Sql("SELECT g.DESCRICAO FROM SMSCONTACTOS c JOIN SMSGRUPOS g ON g.GRUPOID = c.GRUPOID WHERE CONTACTOID=@p0", id).Rows[0][0]);
+
+			app.Run(() => app.Get<ComboBox>("cboGrupo").Text = "Grupo " + name);
 			app.Check("lvwListContactos", i => i.SubItems[0].Text == id);
 			app.Click("btnDesactivarContactos", App.Reply(DialogResult.Yes));
 			Assert.Equal((short)0, App.Sql("SELECT ACTIVO FROM SMSCONTACTOS WHERE CONTACTOID=@p0", id).Rows[0][0]);
@@ -140,23 +167,43 @@ namespace SMSapplication.Tests
 				App.Control<ComboBox>(f, "cboTel1").SelectedItem = "Telefone";
 				App.Control<CheckBox>(f, "chbTel1").Checked = true;
 				App.Control<ComboBox>(f, "cboGrupo").SelectedItem = "Equipa";
-				App.Click(f, "btnUpload");
-				App.Control<ComboBox>(f, "cboNome").SelectedItem = "NomeCliente";
-				App.Click(f, "btnImport");
-				App.Control<ComboBox>(f, "cboNome").SelectedItem = "NomeCliente";
-				App.Control<ComboBox>(f, "cboTel1").SelectedItem = "Telefone";
-				App.Control<ComboBox>(f, "cboGrupo").SelectedItem = "Equipa";
 				App.Control<ComboBox>(f, "cboCP").SelectedItem = "CodPostal";
+				App.Click(f, "btnUpload");
+				// The warning leaves the upload open for the missing column.
+				App.Control<ComboBox>(f, "cboNome").SelectedItem = "NomeCliente";
 				App.Click(f, "btnUpload");
 				f.Close();
 			};
-			Assert.Equal(new[] { "Falta associar a coluna do Nome.", "Concluido", "Concluido" },
-				app.Click("button3", map, App.Reply(DialogResult.OK), App.Reply(DialogResult.OK), App.Reply(DialogResult.OK)).Skip(1));
+			Assert.Equal(new[] { "Falta associar a coluna do Nome.", "Concluido" },
+				app.Click("button3", map, App.Reply(DialogResult.OK), App.Reply(DialogResult.OK)).Skip(1));
 
 			DataTable rows = App.Sql("SELECT c.NOME, c.TEL1, c.TELPRINCIPAL, c.ACTIVO, c.CPOSTAL, g.DESCRICAO FROM SMSCONTACTOS c JOIN SMSGRUPOS g ON g.GRUPOID = c.GRUPOID WHERE g.DESCRICAO=@p0 ORDER BY c.TEL1", "Import " + name);
 			Assert.Equal(new[] { name + ", Ana 918000001 1 1 1000-001", name + " Rui 918000002 1 1 8000-002" },
 				rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2] + " " + r[3] + " " + r[4]).ToArray());
 			Assert.Contains(name + " Rui", Names());
+		}
+
+		[Fact]
+		public void CsvImportStopsAtAGroupTheDatabaseRefuses()
+		{
+			string csv = Path.Combine(Path.GetTempPath(), name + ".long.csv");
+			File.WriteAllText(csv, "Cliente,Telefone,Equipa\n" + name + ",918000003," + new string('G', 101) + "\n");
+			Action<Form> map = f =>
+			{
+				App.Control<TextBox>(f, "txtCSVFilePath").Text = csv;
+				App.Click(f, "btnImport");
+				App.Control<ComboBox>(f, "cboNome").SelectedItem = "Cliente";
+				App.Control<ComboBox>(f, "cboTel1").SelectedItem = "Telefone";
+				App.Control<CheckBox>(f, "chbTel1").Checked = true;
+				App.Control<ComboBox>(f, "cboGrupo").SelectedItem = "Equipa";
+				App.Click(f, "btnUpload");
+				f.Close();
+			};
+			List<string> seen = app.Click("button3", map, App.Reply(DialogResult.OK), App.Reply(DialogResult.OK));
+			Assert.Equal(3, seen.Count);
+			Assert.Contains("truncation", seen[1]);
+			Assert.Equal("Não foi possivel assiciar o Grupo.", seen[2]);
+			Assert.Equal(0, App.Sql("SELECT NOME FROM SMSCONTACTOS WHERE NOME=@p0", name).Rows.Count);
 		}
 
 		[Fact]
