@@ -7,6 +7,7 @@ using GsmComm.GsmCommunication;
 using GsmComm.PduConverter;
 using GsmComm.PduConverter.SmartMessaging;
 using System.Threading;
+using System.Globalization;
 using FirebirdSql.Data.FirebirdClient;
 
 
@@ -79,9 +80,9 @@ namespace SMSapplication
 
                             // USADO PARA ENVIO DE SMS EM GRUPO
 
-                            string date = Convert.ToString(DateTime.Now);
-                            // Turns the culture's date separator '-' into '.', so "dd-MM-yyyy"
-                            // text becomes "dd.MM.yyyy" before it is written into the INSERT.
+                            string date = DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+                            // Turns the date separator '-' into '.', so "dd-MM-yyyy" text
+                            // becomes "dd.MM.yyyy" before it is written into the INSERT.
                             date = date.Replace('-', '.');
 
                             // The CASE picks the main phone and falls back to TEL1 for any other

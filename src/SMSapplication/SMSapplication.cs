@@ -7,6 +7,7 @@ using GsmComm.GsmCommunication;
 using GsmComm.PduConverter;
 using GsmComm.PduConverter.SmartMessaging;
 using System.Data;
+using System.Globalization;
 using FirebirdSql.Data.FirebirdClient;
 using aejw;
 using classMd5;
@@ -73,9 +74,9 @@ namespace SMSapplication
                     SMS = "";
 
                     //vai buscar as mensagens com a data <= do que agora
-                    string dtsistema = System.Convert.ToString(DateTime.Now);
-                    // Only messages due by now are listed. The current culture formats the time,
-                    // and any dashes in it become dots before it goes into the DT comparison.
+                    string dtsistema = DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+                    // Only messages due by now are listed. The time is written day first whatever
+                    // the culture, and its dashes become dots before it goes into the DT comparison.
                     dtsistema = dtsistema.Replace('-', '.');
 
                     DataTable dt = new DataTable();

@@ -1,5 +1,8 @@
+using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,10 +10,12 @@ namespace SMSapplication.Tests
 {
 	/// <summary>The send tab: one SMS now, a group's queue, cancelling and the duplicate check.</summary>
 	[Collection("App")]
-	public class SendTests
+	public class SendTests : IDisposable
 	{
 		readonly App app;
-		public SendTests(App app) { this.app = app; app.Tab("tbSendSMS"); }
+		readonly CultureInfo culture;
+		public SendTests(App app) { this.app = app; app.Tab("tbSendSMS"); culture = Thread.CurrentThread.CurrentCulture; }
+		public void Dispose() { Thread.CurrentThread.CurrentCulture = culture; }
 
 		void Type(string number, string message)
 		{
@@ -54,6 +59,9 @@ namespace SMSapplication.Tests
 		[Fact]
 		public void GroupModeQueuesOneDecodedMessagePerMember()
 		{
+			// The queue's date and the list's cutoff go into SQL as text, whatever the culture (it
+			// flows with each call to the window).
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
 			App.Exec("INSERT INTO SMSGRUPOS (DESCRICAO) VALUES ('Equipa')");
 			int grupo = (int)App.Sql("SELECT GRUPOID FROM SMSGRUPOS WHERE DESCRICAO='Equipa'").Rows[0][0];
 			App.Exec("INSERT INTO SMSCONTACTOS (NOME, TEL1, TEL2, TELPRINCIPAL, GRUPOID) VALUES ('Ana', '913000001', '', 1, @p0)", grupo);
@@ -67,7 +75,7 @@ namespace SMSapplication.Tests
 			app.Run(() => app.Get<TextBox>("txtMessage").Text = "Olá [NOME]");
 			Assert.Empty(app.Click("btnSendSMS"));
 
-			DataTable rows = App.Sql("SELECT TELEMOVEL, SMS, ESTADO FROM SMS WHERE CONTACTOID IN (SELECT CONTACTOID FROM SMSCONTACTOS WHERE GRUPOID=@p0) ORDER BY TELEMOVEL", grupo);
+			DataTable rows = App.Sql("SELECT TELEMOVEL, SMS, ESTADO FROM SMS WHERE CONTACTOID IN (SELECT CONTACTOID FROM SMSCONTACTOS WHERE GRUPOID=@p0) AND CAST(DT AS DATE)=CURRENT_DATE ORDER BY TELEMOVEL", grupo);
 			Assert.Equal(new[] { "913000001 Olá Ana ", "923000002 Olá Rui " },
 				rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
 			Assert.Equal("Enviar", app.Get<Button>("btnSendSMS").Text);
