@@ -570,7 +570,7 @@ namespace SMSapplication
 		}
 		void Output(string text)
 		{
-			// Output may run off the UI thread, for example from comm_MessageReceived. In that
+			// Output may run off the UI thread, for example from backgroundWorker1_DoWork. In that
 			// case it re-enters itself through Invoke, which blocks until the UI thread has
 			// appended the text.
 			if (this.txtOutput.InvokeRequired)
@@ -848,6 +848,13 @@ namespace SMSapplication
 		}
 		void comm_MessageReceived(object sender, MessageReceivedEventArgs e)
 		{
+			// The modem raises this event on its own thread; the controls are read and written
+			// on the UI thread.
+			if (InvokeRequired)
+			{
+				BeginInvoke(new MessageReceivedEventHandler(comm_MessageReceived), sender, e);
+				return;
+			}
 			try
 			{
 				IMessageIndicationObject obj = e.IndicationObject;

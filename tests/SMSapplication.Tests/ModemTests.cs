@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -65,6 +66,24 @@ namespace SMSapplication.Tests
 			Assert.True(WaitFor(() => app.Get<TextBox>("txtOutput").Text.Contains("Texto da mensagem: Encaminhada")));
 			app.Click("btnMsgRoutingOff");
 			Assert.False(app.Get<bool>("registerMessageReceived"));
+		}
+
+		[Fact]
+		public void IndicationOnTheModemsOwnThreadRefreshesTheList()
+		{
+			app.Tab("tbSendSMS");
+			app.Tab("tbReadSMS");
+			App.Modem("seed", "+351919000006", "Noutra thread");
+			object args = new GsmComm.GsmCommunication.MessageReceivedEventArgs(new GsmComm.GsmCommunication.MemoryLocation("SM", 3));
+			Control.CheckForIllegalCrossThreadCalls = true;
+			try
+			{
+				Thread modem = new Thread(() => app.Main.GetType().GetMethod("comm_MessageReceived", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Main, new[] { null, args }));
+				modem.Start();
+				modem.Join();
+				Assert.True(WaitFor(() => Messages(4).Contains("Noutra thread")));
+			}
+			finally { Control.CheckForIllegalCrossThreadCalls = false; }
 		}
 
 		[Fact]
