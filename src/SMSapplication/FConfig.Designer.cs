@@ -96,7 +96,7 @@ namespace SMSapplication
             loadbd("SELECT * FROM SMSCONFIG");
         }
 
-        private void gravar(string pComando)
+        private bool gravar(string pComando)
         {
             try
             {
@@ -113,10 +113,12 @@ namespace SMSapplication
                 cmd.Parameters.AddWithValue("@EMAIL", txtEmail.Text);
                 cmd.Parameters.AddWithValue("@WEB", txtWeb.Text);
                 cmd.ExecuteNonQuery();
+                return true;
             }
             catch (System.Exception e)
             {
                 System.Windows.Forms.MessageBox.Show(e.ToString(), "Erro ao gravar dados");
+                return false;
             }
         }
 
@@ -156,8 +158,8 @@ namespace SMSapplication
 ",@EMAIL" +
 ",@WEB)";                        
                 }
-                gravar(SqlComando);
-                Close();
+                // A failed save keeps the form open with the data typed.
+                if (gravar(SqlComando)) Close();
             }
             
         }

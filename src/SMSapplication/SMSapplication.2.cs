@@ -439,7 +439,8 @@ namespace SMSapplication
 
 		private void btnSendAuto_Click(object sender, System.EventArgs e)
 		{
-			if (!btnStopEnvio.Enabled)
+			// Leaves the group or contact mode first, as the stop button would.
+			if (btnStopEnvio.Enabled)
 				btnStopEnvio_Click(sender, e);
 
 			functionBtnSendAuto("M");
@@ -526,6 +527,12 @@ namespace SMSapplication
 
 			for(index = 0; index < matrizSMS.GetLength(0); index++)
 			{
+				// btnStop asks for the cancel; the rows not reached stay queued.
+				if (backgroundWorker1.CancellationPending)
+				{
+					e.Cancel = true;
+					break;
+				}
                                 if (Convert.ToInt32(matrizSMS[index, 3]) >2 && EnvioPersistente == "1")
 				{
 					Output("A SMS " + matrizSMS[index, 0] + " com o numero: "+ matrizSMS[index, 1] + "exedeu o numero de tentativas...");
@@ -681,8 +688,8 @@ namespace SMSapplication
 
                         // list() has just reloaded lvwSMS, so this check sees fresh counts. While
                         // retries remain, timer1 starts another run and the controls stay
-                        // disabled.
-                        if (EnvioPersistente == "1" && validarEnvioPersistente())
+                        // disabled; a cancelled run starts none.
+                        if (!e.Cancelled && EnvioPersistente == "1" && validarEnvioPersistente())
                         {
                                 timer1.Enabled = true;
                         }

@@ -159,11 +159,13 @@ namespace SMSapplication
 		{
 			try
 			{
-				// Sends the typed text to the modem as a raw command. Any exception is swallowed,
-				// so nothing is shown in that case.
+				// Sends the typed text to the modem as a raw command. A failure, such as no
+				// connection or an error reply, is written to the output box.
 				MessageBox.Show(protocolLevel.ExecAndReceiveMultiple(textBox1.Text));
 			}
-			catch {}
+			catch(Exception ex)
+			{	ShowException(ex);
+			}
 		}
 		
 		void cboCharacter_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -184,6 +186,8 @@ namespace SMSapplication
 			}
 			catch(Exception ex)
 			{	MessageBox.Show(ex.ToString(),"Erro");
+				// The network poll was stopped for the command; it runs again after a failure too.
+				this.tmRede.Enabled = true;
 			}
 		}
 		#region "Eventos do IHM"
