@@ -12,10 +12,14 @@ if ! command -v isql-fb >/dev/null || [ ! -x /usr/sbin/fbguard ]; then
 	apt-get update -qq
 	DEBIAN_FRONTEND=noninteractive apt-get install -y -qq firebird3.0-server >/dev/null
 fi
-# The package does not start the server here: start the guardian as user firebird.
-if ! pgrep -x firebird >/dev/null; then
-	su -s /bin/sh firebird -c "/usr/sbin/fbguard -daemon -forever"
-	for i in $(seq 50); do (echo > /dev/tcp/127.0.0.1/3050) 2>/dev/null && break; sleep 0.2; done
+# The package does not start the server here: start the guardian as user firebird unless a live
+# one runs, and wait until the server takes connections. A killed server can stay behind as a
+# zombie, so the port is what is checked, not the process name.
+up() { (echo > /dev/tcp/127.0.0.1/3050) 2>/dev/null; }
+if ! up; then
+	pgrep -r R,S,D -x fbguard >/dev/null || su -s /bin/sh firebird -c "/usr/sbin/fbguard -daemon -forever"
+	for i in $(seq 150); do up && break; sleep 0.2; done
+	up || { echo "firebird: no server on port 3050"; exit 1; }
 fi
 . /etc/firebird/3.0/SYSDBA.password
 if [ ! -f "$db" ]; then
