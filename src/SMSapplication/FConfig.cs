@@ -50,8 +50,8 @@ namespace SMSapplication
             {
                 System.Data.DataTable tab = new System.Data.DataTable();
                 FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand(pComando, conn);
-                FirebirdSql.Data.FirebirdClient.FbDataReader rsAdpCSM = cmd.ExecuteReader();
-                tab.Load(rsAdpCSM);
+                FirebirdSql.Data.FirebirdClient.FbDataReader dr = cmd.ExecuteReader();
+                tab.Load(dr);
 
                 System.Data.DataRow tmp = tab.Rows[0];
                 txtEmpresa.Text = tmp["EMPRESA"].ToString();
@@ -69,7 +69,7 @@ namespace SMSapplication
                 
               
                 novoRegisto = false;
-                rsAdpCSM.Close();
+                dr.Close();
             }
             catch
             {
@@ -91,7 +91,7 @@ namespace SMSapplication
             
 
         }
-        private void FContactos_Load(object sender, System.EventArgs e)
+        private void FConfig_Load(object sender, System.EventArgs e)
         {
             loadbd("SELECT * FROM SMSCONFIG");
         }
@@ -508,7 +508,7 @@ namespace SMSapplication
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Empresa";
-            this.Load += new System.EventHandler(this.FContactos_Load);
+            this.Load += new System.EventHandler(this.FConfig_Load);
             this.gropbidentificaçao.ResumeLayout(false);
             this.gropbidentificaçao.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

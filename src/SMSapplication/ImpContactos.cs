@@ -955,7 +955,7 @@ namespace SMSapplication
 						cboCP.Items.Add(headers[i]);
 						cboGrupo.Items.Add(headers[i]);
 						// Dt and DtOriginal get the same columns in the same order, and
-						// getIdColumn depends on that index match.
+						// unmapColumn depends on that index match.
 						Dt.Columns.Add(headers[i]);
 						DtOriginal.Columns.Add(headers[i]);
 					}
@@ -1386,7 +1386,7 @@ namespace SMSapplication
 		/// DtOriginal at the same index. It is called before each new mapping, so a field is bound
 		/// to at most one column.
 		/// </summary>
-		public void getIdColumn(string column)
+		public void unmapColumn(string column)
 		{
 			for (int i = 0; i < Dt.Columns.Count; i++)
 			{
@@ -1407,7 +1407,7 @@ namespace SMSapplication
 		private void cboNome_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string campo = "Nome";
-			getIdColumn(campo);
+			unmapColumn(campo);
 
 			if (cboNome.SelectedItem.ToString() == "")
 			{
@@ -1428,7 +1428,7 @@ namespace SMSapplication
 					// Setting index 0 raises this handler again with the empty item, which only
 					// unmaps the field.
 					cboNome.SelectedIndex = 0;
-					getIdColumn(campo);
+					unmapColumn(campo);
 				}
 			}
 		}
@@ -1436,7 +1436,7 @@ namespace SMSapplication
 		private void cboRua_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string campo = "Rua";
-			getIdColumn(campo);
+			unmapColumn(campo);
 
 			if (cboRua.SelectedItem.ToString() == "")
 			{
@@ -1452,7 +1452,7 @@ namespace SMSapplication
 				{
 					MessageBox.Show("Não foi possível associar a coluna ao campo " + campo + ". Cada coluna só pode estar associada a um campo.", "Erro");
 					cboRua.SelectedIndex = 0;
-					getIdColumn(campo);
+					unmapColumn(campo);
 				}
 			}
 		}
@@ -1460,7 +1460,7 @@ namespace SMSapplication
 		private void cboLocalidade_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string campo = "Localidade";
-			getIdColumn(campo);
+			unmapColumn(campo);
 
 			if (cboLocalidade.SelectedItem.ToString() == "")
 			{
@@ -1476,7 +1476,7 @@ namespace SMSapplication
 				{
 					MessageBox.Show("Não foi possível associar a coluna ao campo " + campo + ". Cada coluna só pode estar associada a um campo.", "Erro");
 					cboLocalidade.SelectedIndex = 0;
-					getIdColumn(campo);
+					unmapColumn(campo);
 				}
 			}
 		}
@@ -1484,7 +1484,7 @@ namespace SMSapplication
 		private void cboConcelho_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string campo = "Concelho";
-			getIdColumn(campo);
+			unmapColumn(campo);
 
 			if (cboConcelho.SelectedItem.ToString() == "")
 			{
@@ -1500,7 +1500,7 @@ namespace SMSapplication
 				{
 					MessageBox.Show("Não foi possível associar a coluna ao campo " + campo + ". Cada coluna só pode estar associada a um campo.", "Erro");
 					cboConcelho.SelectedIndex = 0;
-					getIdColumn(campo);
+					unmapColumn(campo);
 				}
 			}
 		}
@@ -1508,7 +1508,7 @@ namespace SMSapplication
 		private void cboNContribuinte_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string campo = "NContribuinte";
-			getIdColumn(campo);
+			unmapColumn(campo);
 
 			if (cboNContribuinte.SelectedItem.ToString() == "")
 			{
@@ -1524,7 +1524,7 @@ namespace SMSapplication
 				{
 					MessageBox.Show("Não foi possível associar a coluna ao campo " + campo + ". Cada coluna só pode estar associada a um campo.", "Erro");
 					cboNContribuinte.SelectedIndex = 0;
-					getIdColumn(campo);
+					unmapColumn(campo);
 				}
 			}
 		}
@@ -1532,7 +1532,7 @@ namespace SMSapplication
 		private void cboTel1_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string campo = "Tel1";
-			getIdColumn(campo);
+			unmapColumn(campo);
 
 			if (cboTel1.SelectedItem.ToString() == "")
 			{
@@ -1548,7 +1548,7 @@ namespace SMSapplication
 				{
 					MessageBox.Show("Não foi possível associar a coluna ao campo " + campo + ". Cada coluna só pode estar associada a um campo.", "Erro");
 					cboTel1.SelectedIndex = 0;
-					getIdColumn(campo);
+					unmapColumn(campo);
 				}
 			}
 		}
@@ -1556,7 +1556,7 @@ namespace SMSapplication
 		private void cboTel2_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string campo = "Tel2";
-			getIdColumn(campo);
+			unmapColumn(campo);
 
 			if (cboTel2.SelectedItem.ToString() == "")
 			{
@@ -1572,7 +1572,7 @@ namespace SMSapplication
 				{
 					MessageBox.Show("Não foi possível associar a coluna ao campo " + campo + ". Cada coluna só pode estar associada a um campo.", "Erro");
 					cboTel2.SelectedIndex = 0;
-					getIdColumn(campo);
+					unmapColumn(campo);
 				}
 			}
 		}
@@ -1580,7 +1580,7 @@ namespace SMSapplication
 		private void cboTel3_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string campo = "Tel3";
-			getIdColumn(campo);
+			unmapColumn(campo);
 
 			if (cboTel3.SelectedItem.ToString() == "")
 			{
@@ -1596,7 +1596,7 @@ namespace SMSapplication
 				{
 					MessageBox.Show("Não foi possível associar a coluna ao campo " + campo + ". Cada coluna só pode estar associada a um campo.", "Erro");
 					cboTel3.SelectedIndex = 0;
-					getIdColumn(campo);
+					unmapColumn(campo);
 				}
 			}
 		}
@@ -1604,7 +1604,7 @@ namespace SMSapplication
 		private void cboMail_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string campo = "Mail";
-			getIdColumn(campo);
+			unmapColumn(campo);
 
 			if (cboMail.SelectedItem.ToString() == "")
 			{
@@ -1620,7 +1620,7 @@ namespace SMSapplication
 				{
 					MessageBox.Show("Não foi possível associar a coluna ao campo " + campo + ". Cada coluna só pode estar associada a um campo.", "Erro");
 					cboMail.SelectedIndex = 0;
-					getIdColumn(campo);
+					unmapColumn(campo);
 				}
 			}
 		}
@@ -1628,7 +1628,7 @@ namespace SMSapplication
 		private void cboCP_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string campo = "CP";
-			getIdColumn(campo);
+			unmapColumn(campo);
 
 			if (cboCP.SelectedItem.ToString() == "")
 			{
@@ -1644,7 +1644,7 @@ namespace SMSapplication
 				{
 					MessageBox.Show("Não foi possível associar a coluna ao campo " + campo + ". Cada coluna só pode estar associada a um campo.", "Erro");
 					cboCP.SelectedIndex = 0;
-					getIdColumn(campo);
+					unmapColumn(campo);
 				}
 			}
 		}
@@ -1652,7 +1652,7 @@ namespace SMSapplication
 		private void cboGrupo_SelectedIndexChanged_1(object sender, EventArgs e)
 		{
 			string campo = "Grupo";
-			getIdColumn(campo);
+			unmapColumn(campo);
 
 			if (cboGrupo.SelectedItem.ToString() == "")
 			{
@@ -1668,7 +1668,7 @@ namespace SMSapplication
 				{
 					MessageBox.Show("Não foi possível associar a coluna ao campo " + campo + ". Cada coluna só pode estar associada a um campo.", "Erro");
 					cboGrupo.SelectedIndex = 0;
-					getIdColumn(campo);
+					unmapColumn(campo);
 				}
 			}
 		}

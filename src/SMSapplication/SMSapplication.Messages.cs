@@ -254,15 +254,15 @@ namespace SMSapplication
 			}
 			else
 			{
-				string strNumer11 = "";
+				string strNumero = "";
 				for (int j = 0; j < view.Count; j++)
 				{
 					if (j > 0)
 					{
 						// A new number starts a new group, so the text comparison below only ever
 						// runs between rows with the same number.
-						if (strNumer11 != view[j]["NUMERO"].ToString())
-							strNumer11 = view[j]["NUMERO"].ToString();
+						if (strNumero != view[j]["NUMERO"].ToString())
+							strNumero = view[j]["NUMERO"].ToString();
 						else
 						{
 							if (view[j - 1]["SMS"].ToString() == view[j]["SMS"].ToString())
@@ -270,7 +270,7 @@ namespace SMSapplication
 						}
 					}
 					else
-						strNumer11 = view[j]["NUMERO"].ToString();
+						strNumero = view[j]["NUMERO"].ToString();
 				}
 				if (AlID.Count > 0)
 				{
