@@ -903,7 +903,7 @@ namespace SMSapplication
 				// Total is checked first so an empty or unreported memory gives 0% instead of
 				// dividing by zero. The cast truncates: Used 7 of Total 30 gives 23.33, shown as
 				// 23% used and 77% free.
-				int percentUsed = (memStatus.Total > 0) ? (int)((double)memStatus.Used / (double)memStatus.Total * 100) : 0;
+				int percentUsed = (memStatus.Total > 0) ? (int)((double)memStatus.Used / memStatus.Total * 100) : 0;
 				Output(string.Format("Estado da memória de messagens: {0} de {1} used ({2}% used, {3}% free)",
 					memStatus.Used, memStatus.Total, percentUsed, 100 - percentUsed));
 				lbNumeroSMSRecebidas.Text = string.Format("Estado da memória de messagens: {0} de {1} usada: ({2}% usada, {3}% livre)",

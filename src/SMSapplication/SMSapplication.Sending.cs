@@ -17,7 +17,7 @@ namespace SMSapplication
 	{
 		/// <summary>
 		/// "Enviar" sends one message now. Any other button text queues a message for the group
-		/// whose GRUPOID is in txtIDContac. The network poll is paused, and line 422 restarts it on
+		/// whose GRUPOID is in txtIDContac. The network poll is paused, and the last line restarts it on
 		/// every path.
 		/// </summary>
 		private void btnSendSMS_Click(object sender, System.EventArgs e)
@@ -466,10 +466,10 @@ namespace SMSapplication
 		}
 		private void txtSIM_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			// Allows only digits, '+' and backspace (char 8).
+			// Allows only digits, '+' and backspace.
 			if (Char.IsNumber(e.KeyChar) == false && e.KeyChar != '+')
 			{
-			        if (e.KeyChar != (char)8)
+			        if (e.KeyChar != (char)Keys.Back)
 			        {
 			            // Set handled to true to supress the key
 			            e.Handled = true;
@@ -821,7 +821,7 @@ namespace SMSapplication
 
 		private void txtSearchBox_KeyPress_1(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				pesquisas(txtSearchBox.Text,1);
 			}
@@ -1003,7 +1003,7 @@ namespace SMSapplication
 
 		private void txtPescContactos_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				pesquisas(txtPescContactos.Text, 2);
 			}
